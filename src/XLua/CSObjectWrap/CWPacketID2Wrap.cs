@@ -1,0 +1,23 @@
+#if USE_UNI_LUA
+using LuaAPI = UniLua.Lua;
+using RealStatePtr = UniLua.ILuaState;
+using LuaCSFunction = UniLua.CSharpFunctionDelegate;
+#else
+using LuaAPI = XLua.LuaDLL.Lua;
+using RealStatePtr = System.IntPtr;
+using LuaCSFunction = XLua.LuaDLL.lua_CSFunction;
+#endif
+
+using System;
+
+
+namespace XLua.CSObjectWrap
+{
+    public partial class CWPacketID2Wrap    {
+        static LuaCSFunction itk = null;
+        
+        public CWPacketID2Wrap()
+        {
+        }
+    }
+}    
