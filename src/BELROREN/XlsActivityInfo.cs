@@ -47,9 +47,9 @@ namespace BELROREN
 		private static __Gen_Hotfix_Delegate1197 __Hitfix0_get_datas;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing) 
 		{ 
-			if (dim != null)
+			if (__Hitfix0_GetExtensionObject != null)
 			{
-				return dim(__Hitfix_xluaStateTable, createIfMissing);
+				return __Hitfix0_GetExtensionObject(__Hitfix_xluaStateTable, createIfMissing);
 			}
 			else
 			{
@@ -58,6 +58,6 @@ namespace BELROREN
 				return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
 			}
 		}
-		private static __Gen_Hotfix_Delegate1106 dim;
+		private static __Gen_Hotfix_Delegate1106 __Hitfix0_GetExtensionObject;
 	}
 }
