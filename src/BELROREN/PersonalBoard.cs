@@ -14,11 +14,11 @@ namespace BELROREN
             // from the input, prefabName reads as "" rather than null.
             _prefabName = string.Empty;
             /*Lua Start*/
-            if(_c__Hitfix0_ctor != null)
+            if(_c__Hotfix0_ctor != null)
             {
                 // Patched accessors all receive this table. If no constructor patch is installed,
                 // it stays null.
-                __Hitfix_xluaStateTable = _c__Hitfix0_ctor(this);
+                __Hotfix_xluaStateTable = _c__Hotfix0_ctor(this);
             }
             /*Lua End*/
         }
@@ -31,9 +31,9 @@ namespace BELROREN
             get
             {
                 /*Lua Start*/
-                if(__Hitfix0_get_ID != null)
+                if(__Hotfix0_get_ID != null)
                 {
-                    return __Hitfix0_get_ID(__Hitfix_xluaStateTable);
+                    return __Hotfix0_get_ID(__Hotfix_xluaStateTable);
                 }
                 /*Lua End*/
                 return _ID;
@@ -42,9 +42,9 @@ namespace BELROREN
             set
             {
                 /*Lua Start*/
-                if(__Hitfix0_set_ID != null)
+                if(__Hotfix0_set_ID != null)
                 {
-                    __Hitfix0_set_ID(__Hitfix_xluaStateTable, value);
+                    __Hotfix0_set_ID(__Hotfix_xluaStateTable, value);
                     // When patched, the backing field is never updated.
                     return;
                 }
@@ -61,9 +61,9 @@ namespace BELROREN
             get
             {
                 /*Lua Start*/
-                if(__Hitfix0_get_prefabName != null)
+                if(__Hotfix0_get_prefabName != null)
                 {
-                    return __Hitfix0_get_prefabName(__Hitfix_xluaStateTable);
+                    return __Hotfix0_get_prefabName(__Hotfix_xluaStateTable);
                 }
                 /*Lua End*/
                 return _prefabName;
@@ -72,9 +72,9 @@ namespace BELROREN
             set
             {
                 /*Lua Start*/
-                if(__Hitfix0_set_prefabName != null)
+                if(__Hotfix0_set_prefabName != null)
                 {
-                    __Hitfix0_set_prefabName(__Hitfix_xluaStateTable, value);
+                    __Hotfix0_set_prefabName(__Hotfix_xluaStateTable, value);
                     return;
                 }
                 /*Lua End*/
@@ -88,20 +88,20 @@ namespace BELROREN
         /// </summary>
         private ProtoBuf.IExtension extensionObject;
         /*Lua Start*/
-        private XLua.LuaTable __Hitfix_xluaStateTable;
-        private static XLua.__Gen_Hotfix_Delegate50 _c__Hitfix0_ctor;
-        private static XLua.__Gen_Hotfix_Delegate81 __Hitfix0_get_ID;
-        private static XLua.__Gen_Hotfix_Delegate102 __Hitfix0_set_ID;
-        private static XLua.__Gen_Hotfix_Delegate51 __Hitfix0_get_prefabName;
-        private static XLua.__Gen_Hotfix_Delegate54 __Hitfix0_set_prefabName;
-        private static XLua.__Gen_Hotfix_Delegate1106 __Hitfix0_GetExtensionObject;
+        private XLua.LuaTable __Hotfix_xluaStateTable;
+        private static XLua.__Gen_Hotfix_Delegate50 _c__Hotfix0_ctor;
+        private static XLua.__Gen_Hotfix_Delegate81 __Hotfix0_get_ID;
+        private static XLua.__Gen_Hotfix_Delegate102 __Hotfix0_set_ID;
+        private static XLua.__Gen_Hotfix_Delegate51 __Hotfix0_get_prefabName;
+        private static XLua.__Gen_Hotfix_Delegate54 __Hotfix0_set_prefabName;
+        private static XLua.__Gen_Hotfix_Delegate1106 __Hotfix0_GetExtensionObject;
         /*Lua End*/
         IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         {
             /*Lua Start*/
-            if(__Hitfix0_GetExtensionObject != null)
+            if(__Hotfix0_GetExtensionObject != null)
             {
-                return __Hitfix0_GetExtensionObject(__Hitfix_xluaStateTable, createIfMissing);
+                return __Hotfix0_GetExtensionObject(__Hotfix_xluaStateTable, createIfMissing);
             }
             /*Lua End*/
             return ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);

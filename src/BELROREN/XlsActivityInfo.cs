@@ -16,9 +16,9 @@ namespace BELROREN
 		/// </summary>
 		public XlsActivityInfo()
 		{
-			if (_c__Hitfix0_ctor != null)
+			if (_c__Hotfix0_ctor != null)
 			{
-				__Hitfix_xluaStateTable = _c__Hitfix0_ctor(this);
+				__Hotfix_xluaStateTable = _c__Hotfix0_ctor(this);
 			}
 		}
 		
@@ -29,9 +29,9 @@ namespace BELROREN
 			{
 				// A patched getter bypasses _datas entirely, so entries deserialized into _datas
 				// are then not returned.
-				if (__Hitfix0_get_datas != null)
+				if (__Hotfix0_get_datas != null)
 				{
-					return __Hitfix0_get_datas(__Hitfix_xluaStateTable);
+					return __Hotfix0_get_datas(__Hotfix_xluaStateTable);
 				}
 				else
 				{
@@ -42,14 +42,14 @@ namespace BELROREN
 
 		readonly List<ActivityInfo> _datas = new List<ActivityInfo>();
 		private IExtension extensionObject;
-		private LuaTable __Hitfix_xluaStateTable;
-		private static __Gen_Hotfix_Delegate50 _c__Hitfix0_ctor;
-		private static __Gen_Hotfix_Delegate1197 __Hitfix0_get_datas;
+		private LuaTable __Hotfix_xluaStateTable;
+		private static __Gen_Hotfix_Delegate50 _c__Hotfix0_ctor;
+		private static __Gen_Hotfix_Delegate1197 __Hotfix0_get_datas;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing) 
 		{ 
-			if (__Hitfix0_GetExtensionObject != null)
+			if (__Hotfix0_GetExtensionObject != null)
 			{
-				return __Hitfix0_GetExtensionObject(__Hitfix_xluaStateTable, createIfMissing);
+				return __Hotfix0_GetExtensionObject(__Hotfix_xluaStateTable, createIfMissing);
 			}
 			else
 			{
@@ -58,6 +58,6 @@ namespace BELROREN
 				return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
 			}
 		}
-		private static __Gen_Hotfix_Delegate1106 __Hitfix0_GetExtensionObject;
+		private static __Gen_Hotfix_Delegate1106 __Hotfix0_GetExtensionObject;
 	}
 }

@@ -55,15 +55,15 @@ registry.xlua_wrap = function(f) return function(...) return check(f(...)) end e
         }
 
         /// <summary>
-        /// xlua.hotfix(typeName, member, func): sets the type's static field __Hitfix0_member
-        /// (_c__Hitfix0_ctor for '.ctor') to a delegate that calls func; func nil removes the patch.
+        /// xlua.hotfix(typeName, member, func): sets the type's static field __Hotfix0_member
+        /// (_c__Hotfix0_ctor for '.ctor') to a delegate that calls func; func nil removes the patch.
         /// </summary>
         int Hotfix(RealStatePtr L)
         {
             var state = KeraLua.Lua.FromIntPtr(L);
             string typeName = state.ToString(1, false), member = state.ToString(2, false);
             Type type = Array.Find(typeof(LuaEnv).Assembly.GetTypes(), t => t.FullName == typeName);
-            FieldInfo field = type == null ? null : type.GetField(member == ".ctor" ? "_c__Hitfix0_ctor" : "__Hitfix0_" + member, BindingFlags.NonPublic | BindingFlags.Static);
+            FieldInfo field = type == null ? null : type.GetField(member == ".ctor" ? "_c__Hotfix0_ctor" : "__Hotfix0_" + member, BindingFlags.NonPublic | BindingFlags.Static);
             if (field == null) return LuaDLL.Lua.luaL_error(L, "xlua.hotfix: no patch field for " + typeName + "." + member);
             if (state.IsNoneOrNil(3))
             {
