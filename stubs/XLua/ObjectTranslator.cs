@@ -22,6 +22,7 @@ namespace XLua
     public partial class ObjectTranslator
     {
         readonly List<object> objects = new List<object>();
+        readonly Dictionary<object, int> ids = new Dictionary<object, int>();
 
         public void Push(RealStatePtr L, object o)
         {
@@ -36,11 +37,12 @@ namespace XLua
             {
                 // The userdata holds the object's index; its type's metatable goes on it, if one
                 // was registered.
-                int id = objects.IndexOf(o);
-                if (id < 0)
+                int id;
+                if (!ids.TryGetValue(o, out id))
                 {
                     id = objects.Count;
                     objects.Add(o);
+                    ids.Add(o, id);
                 }
                 Marshal.WriteInt32(lua.NewUserData(sizeof(int)), id);
                 lua.GetField(KeraLua.LuaRegistry.Index, o.GetType().FullName);
